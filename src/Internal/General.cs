@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Text;
+
+namespace ValraLin.Resources.Internal
+{
+    internal static class General
+    {
+        internal static string ControleIsbn13(string isbn)
+        {
+            var s = isbn.Replace("-", "");
+            // Any input without exactly 12 digits returns "E" rather than a digit.
+            if (s.Length != 12)
+            {
+                return "E"; // fout
+            }
+
+            var a = 0;
+            var b = 0;
+            var c = true;
+            foreach (var s2 in s)
+            {
+                // Throws FormatException on any character that is not a digit once the dashes are
+                // removed.
+                var dt = int.Parse(s2.ToString());
+                if (c)
+                {
+                    b += dt;
+                    c = false;
+                }
+                else
+                {
+                    a += dt;
+                    c = true;
+                }
+            }
+
+            // ISBN-13 weighting: odd positions count once and even positions count three times.
+            var d = a * 3 + b;
+            // The outer modulo turns a remainder of 0 into check digit 0 instead of 10.
+            var d2 = (10 - d % 10) % 10;
+            return d2.ToString();
+        }
+
+        public static string FormattedString(this string format, string source, char splitter = '#')
+        {
+            if (string.IsNullOrEmpty(format) || string.IsNullOrEmpty(source))
+            {
+                return string.Empty;
+            }
+
+            var data = new StringBuilder();
+            var index = 0;
+            foreach (var ch in format)
+            {
+                if (ch == splitter)
+                {
+                    // Placeholders beyond the source length stop the output, so the result can
+                    // come out shorter than the format.
+                    if (index >= source.Length)
+                    {
+                        break;
+                    }
+
+                    data.Append(source.Substring(index, 1));
+                    index++;
+                }
+                else
+                {
+                    data.Append(ch);
+                }
+            }
+
+            return data.ToString();
+        }
+
+        internal static string Scramble(string value)
+        {
+            var rnd = new Random();
+            return new string(
+                value.ToCharArray()
+                    .OrderBy(s => rnd.Next(2) % 2 == 0)
+                    .ToArray());
+        }
+    }
+}

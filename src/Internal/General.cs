@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Numerics;
 using System.Text;
 
 namespace ValraLin.Resources.Internal
@@ -40,6 +41,14 @@ namespace ValraLin.Resources.Internal
             // The outer modulo turns a remainder of 0 into check digit 0 instead of 10.
             var d2 = (10 - d % 10) % 10;
             return d2.ToString();
+        }
+
+        internal static string Iban(string country, string bban)
+        {
+            // ISO 13616: country code and "00" move behind the BBAN, letters count A=10 to Z=35.
+            var s = string.Concat((bban + country + "00").Select(ch => char.IsDigit(ch) ? ch.ToString() : (ch - 'A' + 10).ToString()));
+            var d = 98 - (int)(BigInteger.Parse(s) % 97);
+            return $"{country}{d:00}{bban}";
         }
 
         public static string FormattedString(this string format, string source, char splitter = '#')

@@ -1,0 +1,9 @@
+namespace ValraLin.Resources.Geographic
+{
+    public enum CountryCode2
+    {
+        NL,
+        BE,
+        US
+    }
+}

@@ -47,13 +47,13 @@ namespace ValraLin.Resources
         public static DateTime Date(DateTime minDate, DateTime maxDate) => InternalGenerator.Date(minDate, maxDate);
 
         /// <summary>
-        /// Returns a time on the first day of DateTime; GenNext(1439) gives 0 to 1438 minutes, so
-        /// 23:59 is never produced.
+        /// Returns a time on the first day of DateTime; GenNext(1440) gives 0 to 1439 minutes, up
+        /// to 23:59.
         /// </summary>
         public static DateTime Time()
         {
             var dt = DateTime.MinValue;
-            return dt.AddMinutes(InternalGenerator.GenNext(1439));
+            return dt.AddMinutes(InternalGenerator.GenNext(1440));
         }
 
         /// <summary>

@@ -120,7 +120,7 @@ namespace ValraLin.Resources
             {
                 case CountryCode2.NL: return "Nederland";
                 case CountryCode2.BE: return "België";
-                case CountryCode2.US: return "United Stated of America";
+                case CountryCode2.US: return "United States of America";
                 default: return "Niemandsland";
             }
         }
@@ -217,10 +217,9 @@ namespace ValraLin.Resources
 
         public static DateTime Date(DateTime minDate, DateTime maxDate)
         {
-            // The Abs means a reversed range still counts days forward from minDate, so the result
-            // can lie past maxDate.
+            // The Abs means a reversed range counts days forward from the earlier date.
             var range = Math.Abs((maxDate - minDate).Days);
-            return minDate.Date.AddDays(GenNext(range));
+            return (minDate < maxDate ? minDate : maxDate).Date.AddDays(GenNext(range));
         }
 
         public static string RandomText(string source = "RANDOM", int length = 4, bool skipfirst = false)
@@ -276,8 +275,7 @@ namespace ValraLin.Resources
             // smart prefill
             for (var i = 5; i <= length; i++)
             {
-                // Next(Length - 1) never picks the last entry of the word list.
-                result.Add(loremhelper[Rnd.Next(loremhelper.Length - 1)]);
+                result.Add(loremhelper[Rnd.Next(loremhelper.Length)]);
             }
 
             // result

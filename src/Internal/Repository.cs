@@ -69,31 +69,30 @@ namespace ValraLin.Resources.Internal
         }
 
         /// <summary>
-        /// Next(Count - 1) never returns the last record; an empty list makes Next(-1) throw.
+        /// Each record can be picked; an empty list makes the index throw.
         /// </summary>
-        public FirstName GetFirstName() => _firstNames[InternalGenerator.GenNext(_firstNames.Count - 1)];
+        public FirstName GetFirstName() => _firstNames[InternalGenerator.GenNext(_firstNames.Count)];
 
-        public LastName GetLastName() => _lastNames[InternalGenerator.GenNext(_lastNames.Count - 1)];
+        public LastName GetLastName() => _lastNames[InternalGenerator.GenNext(_lastNames.Count)];
 
-        public ZipCode GetZipCode() => _zipCodes[InternalGenerator.GenNext(_zipCodes.Count - 1)];
+        public ZipCode GetZipCode() => _zipCodes[InternalGenerator.GenNext(_zipCodes.Count)];
 
-        public Company GetCompany() => _companies[InternalGenerator.GenNext(_companies.Count - 1)];
+        public Company GetCompany() => _companies[InternalGenerator.GenNext(_companies.Count)];
 
-        public string GetEmailProvider() => _emailProviders[InternalGenerator.GenNext(_emailProviders.Count - 1)];
+        public string GetEmailProvider() => _emailProviders[InternalGenerator.GenNext(_emailProviders.Count)];
 
-        public string GetThing() => _things[InternalGenerator.GenNext(_things.Count - 1)];
+        public string GetThing() => _things[InternalGenerator.GenNext(_things.Count)];
 
-        public string GetColor() => _colors[InternalGenerator.GenNext(_colors.Count - 1)];
+        public string GetColor() => _colors[InternalGenerator.GenNext(_colors.Count)];
 
-        public string GetStreetExtension() => _streetExtensions[InternalGenerator.GenNext(_streetExtensions.Count - 1)];
+        public string GetStreetExtension() => _streetExtensions[InternalGenerator.GenNext(_streetExtensions.Count)];
 
         public string GetEmailAdres(string firstname, string lastname)
         {
             firstname = firstname.OnlyAscii();
             lastname = lastname.OnlyAscii();
-            // Diacritics are removed and the address lower-cased; double-barrelled names keep
-            // their spaces.
-            return $"{firstname}.{lastname}@{GetEmailProvider()}".ToLower();
+            // Diacritics and spaces are removed and the address lower-cased.
+            return $"{firstname}.{lastname}@{GetEmailProvider()}".Replace(" ", "").ToLower();
         }
 
         public string GetStreetName()

@@ -12,7 +12,7 @@ namespace ValraLin.Resources.InternalModels
             // A record needs at least gender|name; extra fields are ignored.
             if (split.Length <= 1)
             {
-                throw new System.Data.EvaluateException("Cannot resolve LastName");
+                throw new System.Data.EvaluateException("Cannot resolve FirstName");
             }
 
             return new FirstName { Gender = split[0], Name = split[1] };

@@ -15,7 +15,7 @@ namespace ValraLin.Resources.BankInformation
 
                 case CountryCode2.BE:
                     // BE: IBAN with a bank code, seven digits and the national check (mod 97, 97 for 0)
-                    var account = Generator.Numbers(3) + Generator.Numbers(7);
+                    var account = Generator.Numbers(10);
                     var check = long.Parse(account) % 97;
                     return new BankAccount { Bank = account.Substring(0, 3), Number = General.Iban("BE", $"{account}{(check == 0 ? 97 : check):00}") };
 

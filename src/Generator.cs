@@ -73,7 +73,7 @@ namespace ValraLin.Resources
         /// never be "0".
         /// </summary>
         public static string HexNumber(int length, bool canStartWithZero = true)
-            => RandomText("0123456789ABCDEF", length, !canStartWithZero);
+            => RandomText(InternalGenerator.Hexnumbers, length, !canStartWithZero);
 
         public static string HousenumberExt()
         {
@@ -103,7 +103,7 @@ namespace ValraLin.Resources
         public static string Mac() => InternalGenerator.Mac();
 
         public static string Numbers(int length, bool canStartWithZero = true)
-            => RandomText("0123456789", length, !canStartWithZero);
+            => RandomText(InternalGenerator.Numbers, length, !canStartWithZero);
 
         public static string Password(int length = 8, int nonalphalength = 4)
             => InternalGenerator.Password(length, nonalphalength);
@@ -112,7 +112,7 @@ namespace ValraLin.Resources
         /// length is clamped to the range 3 to 20 before the digits are drawn.
         /// </summary>
         public static string PinCode(int length = 4)
-            => RandomText("0123456789", length.MinMax(3, 20));
+            => RandomText(InternalGenerator.Numbers, length.MinMax(3, 20));
 
         public static string RandomText(string source = "RANDOM", int length = 4, bool skipfirst = false)
             => InternalGenerator.RandomText(source, length, skipfirst);
@@ -125,6 +125,6 @@ namespace ValraLin.Resources
 
         public static string Username(string name) => InternalGenerator.Username(name);
 
-        public static string ZipCodeExt() => RandomText("ABCDEFGHIJKLMNOPQRSTUVWXZ", 2);
+        public static string ZipCodeExt() => RandomText(InternalGenerator.Letters, 2);
     }
 }

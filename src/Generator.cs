@@ -52,8 +52,7 @@ namespace ValraLin.Resources
         /// </summary>
         public static DateTime Time()
         {
-            var dt = DateTime.MinValue;
-            return dt.AddMinutes(InternalGenerator.GenNext(1440));
+            return DateTime.MinValue.AddMinutes(InternalGenerator.GenNext(1440));
         }
 
         /// <summary>

@@ -239,18 +239,16 @@ namespace ValraLin.Resources
 
             // string builder
             var result = new StringBuilder();
-            // source length
-            var sl = source.Length;
             // source generate loop
             for (var i = 0; i < length; i++)
             {
                 if ((i == 0) && skipfirst)
                 {
-                    result.Append(source.Substring(GenNext(1, sl), 1));
+                    result.Append(source.Substring(GenNext(1, source.Length), 1));
                 }
                 else
                 {
-                    result.Append(source.Substring(GenNext(0, sl), 1));
+                    result.Append(source.Substring(GenNext(0, source.Length), 1));
                 }
             }
 

@@ -45,8 +45,7 @@ namespace ValraLin.Resources.Models
             // A count of zero or less returns an empty list.
             for (var i = 1; i <= count; i++)
             {
-                var addr = Generate(repo);
-                result.Add(addr);
+                result.Add(Generate(repo));
             }
 
             return result;

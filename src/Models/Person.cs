@@ -103,8 +103,7 @@ namespace ValraLin.Resources.Models
             var result = new List<Person>();
             for (var i = 1; i <= count; i++)
             {
-                var character = Generate(repo);
-                result.Add(character);
+                result.Add(Generate(repo));
             }
 
             return result;

@@ -139,8 +139,8 @@ namespace ValraLin.Resources
 
             // Only 1 in 15 draws falls inside the array, so roughly 6.7 percent of people get a
             // title.
-            var max = GenNext(0, prefixes.Length * 15);
-            return max < prefixes.Length ? prefixes[max] : string.Empty;
+            var index = GenNext(0, prefixes.Length * 15);
+            return index < prefixes.Length ? prefixes[index] : string.Empty;
         }
 
         public static string Suffix(CountryCode2 iso2)
@@ -156,8 +156,8 @@ namespace ValraLin.Resources
             }
 
             // With factor 30 only about 3.3 percent of people get a suffix.
-            var max = GenNext(0, suffixes.Length * 30);
-            return max < suffixes.Length ? suffixes[max] : string.Empty;
+            var index = GenNext(0, suffixes.Length * 30);
+            return index < suffixes.Length ? suffixes[index] : string.Empty;
         }
 
         /// <summary>

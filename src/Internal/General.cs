@@ -9,46 +9,46 @@ namespace ValraLin.Resources.Internal
     {
         internal static string ControleIsbn13(string isbn)
         {
-            var s = isbn.Replace("-", "");
+            var digits = isbn.Replace("-", "");
             // Any input without exactly 12 digits returns "E" rather than a digit.
-            if (s.Length != 12)
+            if (digits.Length != 12)
             {
                 return "E"; // fout
             }
 
-            var a = 0;
-            var b = 0;
-            var c = true;
-            foreach (var s2 in s)
+            var evenSum = 0;
+            var oddSum = 0;
+            var odd = true;
+            foreach (var ch in digits)
             {
                 // Throws FormatException on any character that is not a digit once the dashes are
                 // removed.
-                var dt = int.Parse(s2.ToString());
-                if (c)
+                var digit = int.Parse(ch.ToString());
+                if (odd)
                 {
-                    b += dt;
-                    c = false;
+                    oddSum += digit;
+                    odd = false;
                 }
                 else
                 {
-                    a += dt;
-                    c = true;
+                    evenSum += digit;
+                    odd = true;
                 }
             }
 
             // ISBN-13 weighting: odd positions count once and even positions count three times.
-            var d = a * 3 + b;
+            var sum = evenSum * 3 + oddSum;
             // The outer modulo turns a remainder of 0 into check digit 0 instead of 10.
-            var d2 = (10 - d % 10) % 10;
-            return d2.ToString();
+            var check = (10 - sum % 10) % 10;
+            return check.ToString();
         }
 
         internal static string Iban(string country, string bban)
         {
             // ISO 13616: country code and "00" move behind the BBAN, letters count A=10 to Z=35.
-            var s = string.Concat((bban + country + "00").Select(ch => char.IsDigit(ch) ? ch.ToString() : (ch - 'A' + 10).ToString()));
-            var d = 98 - (int)(BigInteger.Parse(s) % 97);
-            return $"{country}{d:00}{bban}";
+            var digits = string.Concat((bban + country + "00").Select(ch => char.IsDigit(ch) ? ch.ToString() : (ch - 'A' + 10).ToString()));
+            var check = 98 - (int)(BigInteger.Parse(digits) % 97);
+            return $"{country}{check:00}{bban}";
         }
 
         public static string FormattedString(this string format, string source, char splitter = '#')

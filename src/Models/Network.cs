@@ -25,13 +25,13 @@ namespace ValraLin.Resources.Models
             }
 
             // These two octets are the network prefix that the address and its gateway share.
-            var cx = InternalGenerator.GenNext(1, 254);
-            var cy = InternalGenerator.GenNext(0, 254);
+            var firstOctet = InternalGenerator.GenNext(1, 254);
+            var secondOctet = InternalGenerator.GenNext(0, 254);
 
             return new Network
                        {
-                           Ip4 = InternalGenerator.IpAddressV4(cx, cy),
-                           Gateway = InternalGenerator.IpAddressV4(cx, cy, 0, 1),
+                           Ip4 = InternalGenerator.IpAddressV4(firstOctet, secondOctet),
+                           Gateway = InternalGenerator.IpAddressV4(firstOctet, secondOctet, 0, 1),
                            Ip6 = InternalGenerator.IpAddressV6(),
                            Mac = InternalGenerator.Mac(),
                            Machine = $"{repo.GetMachineName()}.{domain}",
@@ -45,17 +45,17 @@ namespace ValraLin.Resources.Models
             // One domain, prefix and gateway are picked once so that every entry in the list
             // shares the same network.
             var domain = repo.GetCompany().Domain;
-            var cx = InternalGenerator.GenNext(1, 254);
-            var cy = InternalGenerator.GenNext(0, 254);
-            var cg = InternalGenerator.IpAddressV4(cx, cy, 0, 1);
+            var firstOctet = InternalGenerator.GenNext(1, 254);
+            var secondOctet = InternalGenerator.GenNext(0, 254);
+            var gateway = InternalGenerator.IpAddressV4(firstOctet, secondOctet, 0, 1);
             for (var i = 1; i <= count; i++)
             {
-                var gen = Generate(repo, domain);
+                var network = Generate(repo, domain);
                 // Ip4 is redrawn within the shared prefix, which overrides the one Generate
                 // picked.
-                gen.Ip4 = InternalGenerator.IpAddressV4(cx, cy); // for same machine
-                gen.Gateway = cg;
-                result.Add(gen);
+                network.Ip4 = InternalGenerator.IpAddressV4(firstOctet, secondOctet);
+                network.Gateway = gateway;
+                result.Add(network);
             }
 
             return result;

@@ -10,7 +10,7 @@ namespace ValraLin.Resources
     internal static class InternalGenerator
     {
         /// <summary>
-        /// Shared instance with a public setter, so a seeded Random can be swapped in for
+        /// Shared instance with an internal setter, so a seeded Random can be swapped in for
         /// repeatable output; System.Random is not thread-safe.
         /// </summary>
         internal static Random Rnd { get; set; } = new Random();
